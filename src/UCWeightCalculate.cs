@@ -122,8 +122,12 @@ namespace Weight
                 OriginDateStartDate.Add(Convert.ToDateTime(tdb.Rows[0][1].ToString()));
                 OriginDateEndDate.Add(Convert.ToDateTime(tdb.Rows[tdb.Rows.Count - 1][1].ToString()));
             }
-            dTPickerUcWCStart.Text = OriginDateStartDate.Min().ToString();
-            dTPickerUcWCEnd.Text = OriginDateEndDate.Max().ToString();
+            // Before anything is imported there are no dates; the pickers keep theirs.
+            if (OriginDateStartDate.Count > 0)
+            {
+                dTPickerUcWCStart.Text = OriginDateStartDate.Min().ToString();
+                dTPickerUcWCEnd.Text = OriginDateEndDate.Max().ToString();
+            }
             if (File.Exists(string.Format(@"{0}\FileStorage\Breed.txt", info.Parent.FullName)))
             {
                 string[] b = File.ReadAllLines(string.Format(@"{0}\FileStorage\Breed.txt", info.Parent.FullName), Encoding.GetEncoding("utf-8"));
