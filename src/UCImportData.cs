@@ -179,11 +179,10 @@ namespace Weight
                             AllFilePaths = AllFilePaths.Except(ReopenFilePaths).ToList();
                             AllFileNames = AllFileNames.Except(ReopenFileNames).ToList();
                             // Characters 20 to 27 of a file name are taken as the device ID. For
-                            // "2020-01-02-03-04-05_12345678.csv" the ID is "12345678". A name
-                            // shorter than 28 characters throws here, before IsSafeFile is ever
-                            // called. Only IDs held by more than one open file are grouped for
-                            // merging.
-                            var displayList = AllFileNames.GroupBy(x => x.Substring(20, 8)).Where(g => g.Count() > 1).Select(y => new { Element = y.Key, Counter = y.Count() }).ToList();
+                            // "2020-01-02-03-04-05_12345678.csv" the ID is "12345678". Only device
+                            // file names are grouped; any other name is refused below by IsSafeFile.
+                            // Only IDs held by more than one open file are grouped for merging.
+                            var displayList = AllFileNames.Where(IsSafeFile).GroupBy(x => x.Substring(20, 8)).Where(g => g.Count() > 1).Select(y => new { Element = y.Key, Counter = y.Count() }).ToList();
                             foreach (var item in displayList)
                             {
                                 string eachMergeId = item.Element.ToString();
@@ -339,11 +338,15 @@ namespace Weight
                                             // grid.
                                             if (dgvUcIDFileInfo.Rows[jj].Cells[1].Value.ToString().ToLower().Contains(s2))
                                             {
+                                                // The row's table is found by its name, the row's
+                                                // file name: the grid is sorted by ID while the
+                                                // tables are in import order.
+                                                string removedTableName = dgvUcIDFileInfo.Rows[jj].Cells[1].Value.ToString();
                                                 dgvUcIDFileInfo.Rows.Remove(dgvUcIDFileInfo.Rows[jj]);
-                                                // This removes the DataSet table at the same index
-                                                // as the grid row. That pairing holds only while the
-                                                // tables and the grid rows are in the same order.
-                                                ImportDataSet.Tables.Remove(ImportDataSet.Tables[jj]);
+                                                if (ImportDataSet.Tables[removedTableName] != table)
+                                                {
+                                                    ImportDataSet.Tables.Remove(removedTableName);
+                                                }
                                             }
                                         }
                                         int displayIndex = dgvUcIDFileInfo.Rows.Add();

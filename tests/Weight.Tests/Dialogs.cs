@@ -74,7 +74,7 @@ namespace Weight.Tests
             bool inFolder = false;
             return form =>
             {
-                ComboBox fileName = form.Controls.OfType<ComboBox>().Last();
+                ComboBox fileName = form.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox));
                 Button open = form.Controls.OfType<Button>().First(b => b.Text == "Open");
                 if (!inFolder)
                 {
