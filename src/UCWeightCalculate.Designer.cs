@@ -517,6 +517,7 @@ namespace Weight
             this.dgvUcWC.RowHeadersVisible = false;
             this.dgvUcWC.RowTemplate.Height = 27;
             this.dgvUcWC.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
+            this.dgvUcWC.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DgvUcWC_CellContentClick);
             this.dgvUcWC.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.DgvUcWC_CellMouseDoubleClick);
             // 
             // statusStripUcWC

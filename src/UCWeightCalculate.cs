@@ -122,11 +122,12 @@ namespace Weight
                 OriginDateStartDate.Add(Convert.ToDateTime(tdb.Rows[0][1].ToString()));
                 OriginDateEndDate.Add(Convert.ToDateTime(tdb.Rows[tdb.Rows.Count - 1][1].ToString()));
             }
-            // Before anything is imported there are no dates; the pickers keep theirs.
+            // Before anything is imported there are no dates; the pickers keep theirs. The text
+            // is in the pickers' own yyyy-MM-dd format, as SearchInfoShowToControls writes it.
             if (OriginDateStartDate.Count > 0)
             {
-                dTPickerUcWCStart.Text = OriginDateStartDate.Min().ToString();
-                dTPickerUcWCEnd.Text = OriginDateEndDate.Max().ToString();
+                dTPickerUcWCStart.Text = OriginDateStartDate.Min().ToString("yyyy-MM-dd");
+                dTPickerUcWCEnd.Text = OriginDateEndDate.Max().ToString("yyyy-MM-dd");
             }
             if (File.Exists(string.Format(@"{0}\FileStorage\Breed.txt", info.Parent.FullName)))
             {
@@ -360,17 +361,18 @@ namespace Weight
         {
             if ((dgvUcWC.Columns[e.ColumnIndex].Name == "ColBtnShowWeight")&&(e.RowIndex>=0)&&(dgvUcWC.Rows.Count>0))
             {
-                // Cells 2 and 3 are device number and date (after the No column), matching the key
+                // Cells 1 and 2 are device number and date (after the No column), matching the key
                 // format used when the histograms were stored.
-                string Key = dgvUcWC.Rows[e.RowIndex].Cells[2].Value.ToString() + dgvUcWC.Rows[e.RowIndex].Cells[3].Value.ToString();
+                string Key = dgvUcWC.Rows[e.RowIndex].Cells[1].Value.ToString() + dgvUcWC.Rows[e.RowIndex].Cells[2].Value.ToString();
                 this.Key = Key;
-                if (e.ColumnIndex == 0)
+                // Column 8 is the button column.
+                if (e.ColumnIndex == 8)
                 {
                     List<int> histogramValue = HistogramValues[Key];
                     SetHistogramChart(chartUcWCHistogram, histogramValue, 50);
                     dgvUCWCValidWeight.DataSource = SetValidWeightData(Key, ValidDataSet, DateTimeIndex);
-                    // Only the double click sets the table for CSV export; its name is the key,
-                    // which the export splits back into device and date.
+                    // The shown day is the table for CSV export; its name is the key, which the
+                    // export splits back into device and date.
                     ExportCSVTable = SetValidWeightData(Key, ValidDataSet, DateTimeIndex).Copy();
                     ExportCSVTable.TableName = Key;
                 }
@@ -385,13 +387,15 @@ namespace Weight
         {
             if ((dgvUcWC.Columns[e.ColumnIndex].Name == "ColBtnShowWeight") && (e.RowIndex >= 0) && (dgvUcWC.Rows.Count > 0))
             {
-                string Key = dgvUcWC.Rows[e.RowIndex].Cells[2].Value.ToString() + dgvUcWC.Rows[e.RowIndex].Cells[3].Value.ToString();
+                string Key = dgvUcWC.Rows[e.RowIndex].Cells[1].Value.ToString() + dgvUcWC.Rows[e.RowIndex].Cells[2].Value.ToString();
                 this.Key = Key;
-                if (e.ColumnIndex == 0)
+                if (e.ColumnIndex == 8)
                 {
                     List<int> histogramValue = HistogramValues[Key];
                     SetHistogramChart(chartUcWCHistogram, histogramValue, 50);
                     dgvUCWCValidWeight.DataSource = SetValidWeightData(Key, ValidDataSet, DateTimeIndex);
+                    ExportCSVTable = SetValidWeightData(Key, ValidDataSet, DateTimeIndex).Copy();
+                    ExportCSVTable.TableName = Key;
                 }
                 lblValue.Text = "50";
                 trackBarInterval.Value = 50;
