@@ -92,6 +92,7 @@ namespace Weight
             this.chlbUcSAEquipmentID.FormattingEnabled = true;
             this.chlbUcSAEquipmentID.Name = "chlbUcSAEquipmentID";
             this.chlbUcSAEquipmentID.Sorted = true;
+            this.chlbUcSAEquipmentID.SelectedValueChanged += new System.EventHandler(this.ChlbUcSAEquipmentID_SelectedValueChanged);
             // 
             // btnUcWCSelectAll
             // 
@@ -288,6 +289,7 @@ namespace Weight
             this.Controls.Add(this.dgvUcSA);
             this.Name = "UCStatisticalAnalysis";
             this.Load += new System.EventHandler(this.UcStatisticalAnalysis_Load);
+            this.VisibleChanged += new System.EventHandler(this.UCStatisticalAnalysis_VisibleChanged);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvUcSA)).EndInit();
