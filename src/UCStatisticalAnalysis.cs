@@ -671,10 +671,9 @@ namespace Weight
                         string path = string.Format("{0}\\FileStorage\\WeightCurve\\{1}", parentPath, name.Name);
 
                         csvFileHelper.OpenCSV(path, table);
-                        // The last row is treated as a trailer and dropped when its second cell is
-                        // empty; ToString never returns null here, so the first test is always
-                        // true.
-                        if (table.Rows[table.Rows.Count - 1][0].ToString() != null & table.Rows[table.Rows.Count - 1][1].ToString() == "")
+                        // As in Load, a last row whose first cell contains "Notice" (the note) is
+                        // dropped, so the curve keeps only its data points.
+                        if (table.Rows[table.Rows.Count - 1][0].ToString().Contains("Notice"))
                         {
                             table.Rows.Remove(table.Rows[table.Rows.Count - 1]);
 
