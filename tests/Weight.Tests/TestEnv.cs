@@ -36,7 +36,7 @@ namespace Weight.Tests
             Directory.CreateDirectory(Work);
             Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
             config.AppSettings.Settings.Clear();
-            config.Save(ConfigurationSaveMode.Modified);
+            config.Save(ConfigurationSaveMode.Full);
             ConfigurationManager.RefreshSection("appSettings");
             UCImportData.ImportDataSet.Tables.Clear();
         }
