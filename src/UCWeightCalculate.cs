@@ -159,9 +159,8 @@ namespace Weight
             if (File.Exists(string.Format(@"{0}\FileStorage\Breed.txt", info.Parent.FullName)))
             {
                 string[] b = File.ReadAllLines(string.Format(@"{0}\FileStorage\Breed.txt", info.Parent.FullName), Encoding.GetEncoding("utf-8"));
-                // The breed list is reloaded only when the file's line count differs from the
-                // combo's item count, so an edit that keeps the count is not picked up.
-                if (cmbUcWCBreed.Items.Count != b.Count())
+                // The breed list is reloaded when the file no longer matches the combo's items.
+                if (!cmbUcWCBreed.Items.Cast<string>().SequenceEqual(b))
                 {
                     cmbUcWCBreed.Items.Clear();
                     foreach (string s in b)
