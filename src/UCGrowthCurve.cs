@@ -302,7 +302,8 @@ namespace Weight
         //查看所有曲線
         private void CmbUcGCList_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ShowInfo(cmbUcGCList.SelectedItem.ToString());
+            Name = cmbUcGCList.SelectedItem.ToString();
+            ShowInfo(Name);
         }
 
         //曲線資料保存
