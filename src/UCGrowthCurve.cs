@@ -302,6 +302,13 @@ namespace Weight
         //查看所有曲線
         private void CmbUcGCList_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // Under Mono, removing the selected item from Items (Rename, Delete) clears the
+            // selection and raises this event with no item selected.
+            if (cmbUcGCList.SelectedItem == null)
+            {
+                return;
+            }
+
             Name = cmbUcGCList.SelectedItem.ToString();
             ShowInfo(Name);
         }
