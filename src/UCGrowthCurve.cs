@@ -120,8 +120,6 @@ namespace Weight
             if (result == DialogResult.OK || result == DialogResult.Yes)
             {
                 strData = FrmInput.ResultValue;
-                // The red Save button marks the curve as not yet written to disk.
-                btnUcGCSaveList.ForeColor = Color.Red;
             }
 
             if (strData.Length == 0)
@@ -150,6 +148,8 @@ namespace Weight
                 cmbUcGCList.Items.Add(strData);
                 cmbUcGCList.Text = strData;
                 Name = strData;
+                // The red Save button marks the curve as not yet written to disk.
+                btnUcGCSaveList.ForeColor = Color.Red;
             }
         }
 
