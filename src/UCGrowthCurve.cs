@@ -120,8 +120,6 @@ namespace Weight
             if (result == DialogResult.OK || result == DialogResult.Yes)
             {
                 strData = FrmInput.ResultValue;
-                // The red Save button marks the curve as not yet written to disk.
-                btnUcGCSaveList.ForeColor = Color.Red;
             }
 
             if (strData.Length == 0)
@@ -150,6 +148,8 @@ namespace Weight
                 cmbUcGCList.Items.Add(strData);
                 cmbUcGCList.Text = strData;
                 Name = strData;
+                // The red Save button marks the curve as not yet written to disk.
+                btnUcGCSaveList.ForeColor = Color.Red;
             }
         }
 
@@ -302,7 +302,15 @@ namespace Weight
         //查看所有曲線
         private void CmbUcGCList_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ShowInfo(cmbUcGCList.SelectedItem.ToString());
+            // Under Mono, removing the selected item from Items (Rename, Delete) clears the
+            // selection and raises this event with no item selected.
+            if (cmbUcGCList.SelectedItem == null)
+            {
+                return;
+            }
+
+            Name = cmbUcGCList.SelectedItem.ToString();
+            ShowInfo(Name);
         }
 
         //曲線資料保存
