@@ -120,6 +120,8 @@ namespace Weight
             if (result == DialogResult.OK || result == DialogResult.Yes)
             {
                 strData = FrmInput.ResultValue;
+                // The red Save button marks the curve as not yet written to disk.
+                btnUcGCSaveList.ForeColor = Color.Red;
             }
 
             if (strData.Length == 0)
@@ -148,8 +150,6 @@ namespace Weight
                 cmbUcGCList.Items.Add(strData);
                 cmbUcGCList.Text = strData;
                 Name = strData;
-                // The red Save button marks the curve as not yet written to disk.
-                btnUcGCSaveList.ForeColor = Color.Red;
             }
         }
 

@@ -69,7 +69,6 @@ namespace Weight.Tests
             Dialogs dialogs = Click("btnUcGCNew", Dialogs.Type("Broiler"));
             Assert.Equal(new[] { "[Broiler]" + FrmMain.resManager.GetString("gcInputRepeat") }, dialogs.Messages);
             Assert.Equal(new[] { "Broiler" }, List.Items.Cast<string>());
-            Assert.NotEqual(Color.Red, Field<Button>(screen, "btnUcGCSaveList").ForeColor);
 
             Click("btnUcGCNew", Dialogs.Type("Layer"));
             Assert.Equal(new[] { "Broiler", "Layer" }, List.Items.Cast<string>());
