@@ -143,12 +143,13 @@ namespace Weight
                 DialogResult dialogResult = openFileDialog.ShowDialog();
                 fileName = openFileDialog.FileNames;
                 safeFileName = openFileDialog.SafeFileNames;
+                openFileDialog.Dispose();
 
                 if (dialogResult == DialogResult.OK)
                 {
                     //判断是不是恢复文件
                     //检查用户选择的文件中是否存在不是csv文件的文件或者手动恢复文件
-                    if (safeFileName[0].Substring(0, 1) == "A")
+                    if (safeFileName.Any(x => x.Substring(0, 1) == "A"))
                     {
                         MessageBox.Show(FrmMain.resManager.GetString("importFileError"), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
@@ -226,12 +227,19 @@ namespace Weight
                                     dt.Columns[4].ColumnName = "Status";
                                     dt.Columns[5].ColumnName = "Temperature/℃";
                                     dt.Columns[6].ColumnName = "Humidity/%";
+                                    // A file with no readings is refused like a file whose name
+                                    // fails the check.
+                                    if (dt.Rows.Count == 0)
+                                    {
+                                        unsafeFileName = unsafeFileName + eachFileName + "\r\n";
+                                        continue;
+                                    }
                                     ImportDataSet.Tables.Add(dt);
                                     int displayIndex = dgvUcIDFileInfo.Rows.Add();
                                     dgvUcIDFileInfo.Rows[displayIndex].Cells[0].Value = eachFileName.Substring(20, 8);
                                     dgvUcIDFileInfo.Rows[displayIndex].Cells[1].Value = eachFileName;
                                     // The first and last rows give the start and end times as they
-                                    // appear in the file. An empty CSV throws here.
+                                    // appear in the file.
                                     dgvUcIDFileInfo.Rows[displayIndex].Cells[2].Value = dt.Rows[0][1];
                                     dgvUcIDFileInfo.Rows[displayIndex].Cells[3].Value = dt.Rows[dt.Rows.Count - 1][1];
                                     dgvUcIDFileInfo.Rows[displayIndex].Cells[4].Value = dt.Rows.Count;
@@ -347,6 +355,8 @@ namespace Weight
                                                 {
                                                     ImportDataSet.Tables.Remove(removedTableName);
                                                 }
+                                                // The next row has moved into slot jj.
+                                                jj--;
                                             }
                                         }
                                         int displayIndex = dgvUcIDFileInfo.Rows.Add();

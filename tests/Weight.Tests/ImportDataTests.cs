@@ -81,6 +81,24 @@ namespace Weight.Tests
         }
 
         [Fact]
+        public void EveryListedFileOfTheMergedDeviceMakesWayForTheMerge()
+        {
+            string first = DeviceFile(Work, "10000001", new DateTime(2024, 3, 1), 3, 10, i => 500);
+            string second = DeviceFile(Work, "10000001", new DateTime(2024, 3, 2), 3, 10, i => 500);
+            string third = DeviceFile(Work, "10000001", new DateTime(2024, 3, 3), 3, 10, i => 500);
+            Import(first);
+            // Chosen again with the first, the second is listed beside it.
+            Import(first, second);
+            Assert.Equal(2, FileGrid.RowCount);
+            Import(third);
+
+            string mergeName = "2024-03-03-00-20-00_10000001_merge.csv";
+            Assert.Equal(new[] { "10000001", mergeName, "2024-03-01 00:00:00", "2024-03-03 00:20:00", "9" }, Row(0));
+            Assert.Equal(1, FileGrid.RowCount);
+            Assert.Equal(new[] { mergeName }, UCImportData.ImportDataSet.Tables.Cast<DataTable>().Select(t => t.TableName));
+        }
+
+        [Fact]
         public void NamesThatAreNoDeviceFileAreRefusedWithTheirMessage()
         {
             string plain = Path.Combine(Work, "readings.csv");
