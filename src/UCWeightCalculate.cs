@@ -115,8 +115,11 @@ namespace Weight
             foreach (DataTable tdb in OriginDataSet.Tables)
             {
                 // Table names are expected to carry the 8-character device ID at character 20; a
-                // shorter name throws here.
-                chlbUcWCEquipmentID.Items.Add(tdb.TableName.Substring(20,8));   //gain ID
+                // shorter name throws here. A device with several tables is listed once.
+                if (!chlbUcWCEquipmentID.Items.Contains(tdb.TableName.Substring(20, 8)))
+                {
+                    chlbUcWCEquipmentID.Items.Add(tdb.TableName.Substring(20,8));   //gain ID
+                }
                 // Column 1 of the first and last rows is taken as the table's earliest and latest
                 // time, so rows must be in time order and each table must have at least one row.
                 OriginDateStartDate.Add(Convert.ToDateTime(tdb.Rows[0][1].ToString()));
@@ -145,14 +148,18 @@ namespace Weight
         #region "Page pages when VisibleChanged"
         private void UCWeightCalculate_VisibleChanged(object sender, EventArgs e)
         {
-            // The list is rebuilt when the shared table count changes, but from OriginDataSet as
-            // stored at Load; the date lists are appended to, not cleared.
+            // The list is rebuilt when the shared table count changes since the last build; the
+            // date lists are appended to, not cleared.
             if (DataSetTablesCount != UCImportData.ImportDataSet.Tables.Count)
             {
+                DataSetTablesCount = UCImportData.ImportDataSet.Tables.Count;
                 chlbUcWCEquipmentID.Items.Clear();
                 foreach (DataTable tdb in OriginDataSet.Tables)
                 {
-                    chlbUcWCEquipmentID.Items.Add(tdb.TableName.Substring(20, 8));   //gain ID
+                    if (!chlbUcWCEquipmentID.Items.Contains(tdb.TableName.Substring(20, 8)))
+                    {
+                        chlbUcWCEquipmentID.Items.Add(tdb.TableName.Substring(20, 8));   //gain ID
+                    }
                     OriginDateStartDate.Add(Convert.ToDateTime(tdb.Rows[0][1].ToString()));
                     OriginDateEndDate.Add(Convert.ToDateTime(tdb.Rows[tdb.Rows.Count - 1][1].ToString()));
                 }
@@ -547,7 +554,8 @@ namespace Weight
             ImportDll.SOutResult sOutResult = new ImportDll.SOutResult();
             sOutResult = default;
             DateTime startTime = dTPickerUcWCStart.Value;
-            TimeSpan Time = dTPickerUcWCEnd.Value - startTime;
+            // Whole days between the picked dates, whatever time of day the pickers hold.
+            TimeSpan Time = dTPickerUcWCEnd.Value.Date - startTime.Date;
             DataTable newPoultryInfoTable = publicValue.PoultryInfoTable.Clone();
             string isError = null;
             //判断是否存在未添加家禽信息的情况
@@ -584,8 +592,16 @@ namespace Weight
                             {
                                 // Raw tables are renamed to the bare 8-character device ID in the
                                 // copy, so they can be looked up by s below without renaming the
-                                // shared OriginDataSet.
-                                tb.TableName = s;
+                                // shared OriginDataSet. A further table of the same device is
+                                // merged into the one already renamed.
+                                if (tempDataSet.Tables.Contains(s) && tempDataSet.Tables[s] != tb)
+                                {
+                                    tempDataSet.Tables[s].Merge(tb);
+                                }
+                                else
+                                {
+                                    tb.TableName = s;
+                                }
                             }
                         }
                     }
@@ -616,8 +632,8 @@ namespace Weight
                             for (int j = 0; j < Time.Days + 1; j++)
                             {
                                 // Buffers hold at most 5000 raw readings per day; readings beyond
-                                // index 4999 are skipped below, but the full row count is still
-                                // passed to the calculation.
+                                // index 4999 are skipped below, and the count passed to the
+                                // calculation stops at 5000 as well.
                                 int[] nBW = new int[5000];
                                 int[] nTime = new int[5000];
                                 int[] Weight1 = new int[3000];
@@ -664,11 +680,11 @@ namespace Weight
                                     // iCalculate currently selects nothing different; sOutResult
                                     // is reused across days and devices, so every field read below
                                     // comes from this call.
-                                    ImportDll.DailyWeightCalculate0626(nBW, nTime, dataRows.Count(), nMinValidNum, cMethod, ref sOutResult, Weight1, validIndex);
+                                    ImportDll.DailyWeightCalculate0626(nBW, nTime, Math.Min(dataRows.Count(), 5000), nMinValidNum, cMethod, ref sOutResult, Weight1, validIndex);
                                 }
                                 else
                                 {
-                                    ImportDll.DailyWeightCalculate0626(nBW, nTime, dataRows.Count(), nMinValidNum, cMethod, ref sOutResult, Weight1, validIndex);
+                                    ImportDll.DailyWeightCalculate0626(nBW, nTime, Math.Min(dataRows.Count(), 5000), nMinValidNum, cMethod, ref sOutResult, Weight1, validIndex);
                                 }
                                 // A zero weight means the day produced no result; such days get no
                                 // table row, no histogram entry and no valid-data table, so later
@@ -811,13 +827,16 @@ namespace Weight
         /// </summary>
         public void SetWeightAnalysisCharts(DataSet set, WeightViewModel model,CartesianChart csChart, List<ISeries> LineSeries,int colIndex,TabControl control,int tabIndex)
         {
-            // Buttons from the previous run are removed first; i-- compensates for the shift after
-            // each removal.
+            // Buttons from the previous run are removed and released with their fonts first; i--
+            // compensates for the shift after each removal.
             for(int i = 0; i < control.TabPages[tabIndex].Controls.Count; i++)
             {
                 if (control.TabPages[tabIndex].Controls[i] is Button)
                 {
-                    control.TabPages[tabIndex].Controls.Remove(control.TabPages[tabIndex].Controls[i]);
+                    Control button = control.TabPages[tabIndex].Controls[i];
+                    control.TabPages[tabIndex].Controls.Remove(button);
+                    button.Font.Dispose();
+                    button.Dispose();
                     i--;
                 }
             }

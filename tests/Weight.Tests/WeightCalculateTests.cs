@@ -114,6 +114,12 @@ namespace Weight.Tests
             Assert.Equal(new[] { "2", "10000001", "2024-03-01", "500", "0", "100", "120", "10" }, ResultRow(1));
             Assert.Equal(new[] { "3", "20000002", "2024-03-02", "500", "0", "100", "120", "11" }, ResultRow(2));
 
+            // The last picked day is calculated whatever time of day the pickers hold.
+            Field<DateTimePicker>(screen, "dTPickerUcWCStart").Value = new DateTime(2024, 3, 1, 12, 0, 0);
+            Field<DateTimePicker>(screen, "dTPickerUcWCEnd").Value = new DateTime(2024, 3, 2, 6, 0, 0);
+            Click("btnUcWCCalculate");
+            Assert.Equal(3, Results.RowCount);
+
             var model = Field<ViewModelsSamples.Axes.DateTimeScaled.WeightViewModel>(screen, "model");
             Assert.Equal(new[] { "10000001", "20000002" }, model.WeightLineSeries.Select(s => s.Name));
             Assert.Equal(2, model.NumberLineSeries.Count);
@@ -190,6 +196,36 @@ namespace Weight.Tests
             Devices.SetItemChecked(0, true);
             SavePoultryInfo("AA", "公");
             Assert.Equal(new[] { FrmMain.resManager.GetString("wcPoultrySave") }, Messages);
+
+            // Shown again with no new import, the list keeps what is checked.
+            screen.Visible = false;
+            screen.Visible = true;
+            Assert.Equal(new[] { "10000001" }, Devices.CheckedItems.Cast<string>());
+        }
+
+        [Fact]
+        public void TwoListedFilesOfOneDeviceAreCalculatedTogether()
+        {
+            string first = DeviceFile(Work, "10000001", new DateTime(2024, 3, 1), 120, 12, i => 480 + i % 5 * 10);
+            string second = DeviceFile(Work, "10000001", new DateTime(2024, 3, 2), 120, 12, i => 540 + i % 5 * 10);
+            using (new Dialogs(Dialogs.Files(first)))
+            {
+                Field<Button>(importScreen, "btnUcImport").PerformClick();
+            }
+            // Chosen again with the first, the second is listed beside it, not merged.
+            using (new Dialogs(Dialogs.Files(first, second)))
+            {
+                Field<Button>(importScreen, "btnUcImport").PerformClick();
+            }
+            screen = Show(new UCWeightCalculate());
+            Assert.Equal(new[] { "10000001" }, Devices.Items.Cast<string>());
+            Devices.SetItemChecked(0, true);
+            SavePoultryInfo("AA", "公");
+            Click("btnUcWCCalculate");
+
+            Assert.Empty(Errors);
+            Assert.Equal(new[] { "1", "10000001", "2024-03-02", "560", "60", "100", "120", "11" }, ResultRow(0));
+            Assert.Equal(new[] { "2", "10000001", "2024-03-01", "500", "0", "100", "120", "10" }, ResultRow(1));
         }
     }
 }
