@@ -73,7 +73,7 @@ namespace Weight
                         csvFileHelper.OpenCSV(path, table);
                         // A curve file whose last row starts with "Notice" has that row dropped,
                         // so the curve keeps only its data points.
-                        if (table.Rows[table.Rows.Count - 1][0].ToString().Contains("Notice"))
+                        if (table.Rows.Count > 0 && table.Rows[table.Rows.Count - 1][0].ToString().Contains("Notice"))
                         {
                             table.Rows.Remove(table.Rows[table.Rows.Count - 1]);
 
@@ -130,7 +130,11 @@ namespace Weight
                 {
                     if (tabControl1.TabPages[0].Controls[i] is Button)
                     {
-                        tabControl1.TabPages[0].Controls.Remove(tabControl1.TabPages[0].Controls[i]);
+                        // The removed button and the font made for it are released.
+                        Control button = tabControl1.TabPages[0].Controls[i];
+                        tabControl1.TabPages[0].Controls.Remove(button);
+                        button.Font.Dispose();
+                        button.Dispose();
                         // Removing shifts the later controls down by one, so the index is stepped
                         // back to test the control that moved into this slot.
                         i--;
@@ -310,6 +314,7 @@ namespace Weight
                 DialogResult defaultResult = openFileDialog.ShowDialog();
                 strPathName = openFileDialog.FileNames;
                 strFileName = openFileDialog.SafeFileNames;
+                openFileDialog.Dispose();
 
                 if (defaultResult == DialogResult.OK)
                 {
@@ -342,15 +347,20 @@ namespace Weight
                         CSVFileHelper csvFileHelper = new CSVFileHelper();
 
                         // The table name is the eight characters starting at index 23 of the file
-                        // name, so the file name must be at least 31 characters long or Substring
-                        // throws; this eight-character name is also the list item, the series name
+                        // name; this eight-character name is also the list item, the series name
                         // and the button text.
-                        DataTable table = new DataTable(strFileName[j].Substring(23, 8));
+                        DataTable table = new DataTable(strFileName[j].Length < 31 ? strFileName[j] : strFileName[j].Substring(23, 8));
                         csvFileHelper.OpenCSV(strPathName[j], table);
 
-                        // Only files whose column 0, 1 and 5 headers match one of two known export
-                        // layouts are imported; any other file name is collected into fileString
-                        // and reported afterwards instead of being added.
+                        // Only files with a name of at least 31 characters and the seven columns
+                        // whose column 0, 1 and 5 headers match one of two known export layouts
+                        // are imported; any other file name is collected into fileString and
+                        // reported afterwards instead of being added.
+                        if (strFileName[j].Length < 31 || table.Columns.Count < 7)
+                        {
+                            fileString = fileString + strFileName[j] + "\r\n";
+                            continue;
+                        }
                         string column0 = table.Columns[0].ColumnName;
                         string column1 = table.Columns[1].ColumnName;
                         string column5 = table.Columns[5].ColumnName;
@@ -404,11 +414,11 @@ namespace Weight
                             "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1) == DialogResult.OK)
                         {
                             // Any single bad file discards every table read in this import,
-                            // including the good ones, so the list may still show IDs that have no
-                            // table behind them.
+                            // including the good ones, and their IDs in the list.
                             Array.Clear(strPathName, 0, strPathName.Length);
                             Array.Clear(strFileName, 0, strPathName.Length);
                             WeightDataSet.Tables.Clear();
+                            chlbUcSAEquipmentID.Items.Clear();
                         }
                     }
 
@@ -442,7 +452,10 @@ namespace Weight
             {
                 if (control.TabPages[0].Controls[i] is Button)
                 {
-                    control.TabPages[0].Controls.Remove(control.TabPages[0].Controls[i]);
+                    Control button = control.TabPages[0].Controls[i];
+                    control.TabPages[0].Controls.Remove(button);
+                    button.Font.Dispose();
+                    button.Dispose();
                     i--;
                     continue;
                 }
@@ -653,7 +666,8 @@ namespace Weight
                 DirectoryInfo startupFolder = new DirectoryInfo(Application.StartupPath);
                 string parentPath = startupFolder.Parent.FullName;
                 DirectoryInfo folder = new DirectoryInfo(string.Format("{0}\\FileStorage\\WeightCurve", parentPath));
-                FileInfo[] fileInfos = folder.GetFiles("*.csv");
+                // As in Load, a missing folder holds no curves.
+                FileInfo[] fileInfos = folder.Exists ? folder.GetFiles("*.csv") : new FileInfo[0];
 
                 // Curves are reloaded only when the number of CSV files changes, so a file
                 // replaced under the same name while the count stays the same is not read again.
@@ -662,7 +676,7 @@ namespace Weight
                     // 创建临时 DataSet 用于接收新的CSV文件，防止和原来的数据冲突导致覆盖
                     DataSet tempDataSet = new DataSet();
 
-                    foreach (FileInfo name in folder.GetFiles("*.csv"))
+                    foreach (FileInfo name in fileInfos)
                     {
                         // 创建新的表
                         DataTable table = new DataTable(name.Name.Substring(0, name.Name.Count() - 4));
@@ -673,7 +687,7 @@ namespace Weight
                         csvFileHelper.OpenCSV(path, table);
                         // As in Load, a last row whose first cell contains "Notice" (the note) is
                         // dropped, so the curve keeps only its data points.
-                        if (table.Rows[table.Rows.Count - 1][0].ToString().Contains("Notice"))
+                        if (table.Rows.Count > 0 && table.Rows[table.Rows.Count - 1][0].ToString().Contains("Notice"))
                         {
                             table.Rows.Remove(table.Rows[table.Rows.Count - 1]);
 

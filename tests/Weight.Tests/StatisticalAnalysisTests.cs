@@ -94,10 +94,12 @@ namespace Weight.Tests
             Open();
             string other = Path.Combine(Work, "A2024-03-01_2024-03-05_30000003.csv");
             File.Move(DeviceFile(Work, "30000003", new DateTime(2024, 3, 1), 4, 10, i => 500), other);
-            Dialogs dialogs = Import(other);
+            // A good file chosen with it is dropped too, and so is its ID.
+            Dialogs dialogs = Import(ResultFile("10000001", 500, 60), other);
 
             Assert.Equal(FrmMain.resManager.GetString("saFileFormatError") + "\r\n" + Path.GetFileName(other) + "\r\n", dialogs.Messages.Last());
             Assert.Equal(0, Grid.RowCount);
+            Assert.Empty(Devices.Items);
             Assert.False(Field<Button>(screen, "btnUcSACompare").Enabled);
         }
 
@@ -142,8 +144,14 @@ namespace Weight.Tests
         [Fact]
         public void CompareWithNothingCheckedOrNoCurveShowsItsMessage()
         {
-            File.Delete(Path.Combine(Storage, "WeightCurve", "Broiler.csv"));
+            Directory.Delete(Path.Combine(Storage, "WeightCurve"), true);
+            // Without the curve folder, showing and hiding the screen shows no message.
+            Dialogs shown = new Dialogs();
             Open();
+            Field<Button>(main, "btnGrowthCurve").PerformClick();
+            Field<Button>(main, "btnStatisticalAnalysis").PerformClick();
+            shown.Dispose();
+            Assert.Empty(shown.Messages);
             Import(ResultFile("10000001", 500, 60));
             Assert.Equal(new[] { FrmMain.resManager.GetString("saGrowthCurveNullInfo1") + "\r\n" + FrmMain.resManager.GetString("saGrowthCurveNullInfo2") },
                 Compare().Messages);
