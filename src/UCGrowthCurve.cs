@@ -461,13 +461,10 @@ namespace Weight
                     if (firstColumn.Contains("Day") && secondColumn.Contains("BW")
                         || firstColumn.Contains("Age") && secondColumn.Contains("W"))
                     {
-                        // Age/W headers are renamed to Day/BW so that grid binding and saving use
-                        // one schema.
-                        if (firstColumn.Contains("Age") && secondColumn.Contains("W"))
-                        {
-                            dataTable.Columns[0].ColumnName = "Day";
-                            dataTable.Columns[1].ColumnName = "BW";
-                        }
+                        // Accepted headers (Age/W, or Day/BW with a suffix such as "BW(g)") are
+                        // renamed to Day/BW so that grid binding and saving use one schema.
+                        dataTable.Columns[0].ColumnName = "Day";
+                        dataTable.Columns[1].ColumnName = "BW";
 
                         // An imported curve is only held in memory here. The red Save button marks
                         // that it still has to be saved into FileStorage.

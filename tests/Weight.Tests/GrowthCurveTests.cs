@@ -153,6 +153,8 @@ namespace Weight.Tests
             File.WriteAllLines(dayBw, new[] { "Day,BW", "0,50", "Notice,duck" });
             string ageW = Path.Combine(Work, "Goose.csv");
             File.WriteAllLines(ageW, new[] { "Age,W", "0,90", "7,300" });
+            string withUnits = Path.Combine(Work, "Quail.csv");
+            File.WriteAllLines(withUnits, new[] { "Day(d),BW(g)", "0,8" });
             string other = Path.Combine(Work, "Other.csv");
             File.WriteAllLines(other, new[] { "Date,Weight", "0,90" });
 
@@ -165,8 +167,11 @@ namespace Weight.Tests
             Click("btnUcGCSaveList");
             Assert.Equal(new[] { "Day,BW", "0,90", "7,300", "Notice," }, Lines(CurveFile("Goose")));
 
+            Click("btnUcGCBWCurveImport", Dialogs.Files(withUnits));
+            Assert.Equal(new[] { "0,8" }, Rows());
+
             Assert.Equal(new[] { FrmMain.resManager.GetString("gcBWCurveImportError") }, Click("btnUcGCBWCurveImport", Dialogs.Files(other)).Messages);
-            Assert.Equal(new[] { "Broiler", "Duck", "Goose" }, List.Items.Cast<string>());
+            Assert.Equal(new[] { "Broiler", "Duck", "Goose", "Quail" }, List.Items.Cast<string>());
         }
 
         [Fact]
