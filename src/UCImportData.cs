@@ -43,14 +43,14 @@ namespace Weight
                 {
                     // The ID is taken from the stored file name rather than from cell 0. It is the
                     // same 20-to-28 slice used when the row was added.
-                    string deleteTd = dgvUcIDFileInfo.SelectedRows[i - 1].Cells[1].Value.ToString().Substring(20, 8);
+                    string deleteId = dgvUcIDFileInfo.SelectedRows[i - 1].Cells[1].Value.ToString().Substring(20, 8);
                     //删除文件所在路径
                     for (int j = 0; j < AllFilePaths.Count; j++)
                     {
                         string dPath = AllFilePaths[j];
                         // Matching is done with Contains on the ID. Any path or name holding those
                         // eight digits elsewhere is also dropped.
-                        if (dPath.Contains(deleteTd))
+                        if (dPath.Contains(deleteId))
                         {
                             AllFilePaths.Remove(dPath);
                             AllFileNames.Remove(Path.GetFileName(dPath));
@@ -68,7 +68,7 @@ namespace Weight
                     for (int j = 0; j < AllFileNames.Count; j++)
                     {
                         string dName = AllFileNames[j];
-                        if (dName.Contains(deleteTd))
+                        if (dName.Contains(deleteId))
                         {
                             AllFileNames.Remove(dName);
                             j--;
@@ -127,8 +127,8 @@ namespace Weight
         {
             string[] fileName;
             string[] safeFileName;
-            List<string> MergeFileName = new List<string>(16);
-            List<string> MergeID = new List<string>(16);
+            List<string> LoadFilePaths = new List<string>(16);
+            List<string> GroupedFilePaths = new List<string>(16);
             string unsafeFileName = "";
             int reImportFilesNumber = 0;
             try
@@ -175,8 +175,8 @@ namespace Weight
                             //已打开文件名
                             AllFilePaths.AddRange(SelectedFilesPaths);
                             AllFileNames.AddRange(SelectFiles);
-                            // Re-opened entries found at lines 415 and 420 are taken out of the
-                            // running lists after the new ones are added.
+                            // Re-opened entries found above are taken out of the running lists
+                            // after the new ones are added.
                             AllFilePaths = AllFilePaths.Except(ReopenFilePaths).ToList();
                             AllFileNames = AllFileNames.Except(ReopenFileNames).ToList();
                             // Characters 20 to 27 of a file name are taken as the device ID. For
@@ -186,10 +186,10 @@ namespace Weight
                             var displayList = AllFileNames.Where(IsSafeFile).GroupBy(x => x.Substring(20, 8)).Where(g => g.Count() > 1).Select(y => new { Element = y.Key, Counter = y.Count() }).ToList();
                             foreach (var item in displayList)
                             {
-                                string eachMergeId = item.Element.ToString();
+                                string eachMergeId = item.Element;
                                 reImportFilesNumber = reImportFilesNumber + item.Counter;
-                                List<string> SelectedMergeFilePath = AllFilePaths.Where(g => g.Contains(item.Element.ToString())).ToList();
-                                MergeID.AddRange(SelectedMergeFilePath);
+                                List<string> SelectedMergeFilePath = AllFilePaths.Where(g => g.Contains(item.Element)).ToList();
+                                GroupedFilePaths.AddRange(SelectedMergeFilePath);
                                 // 用于记录打开的文件是否重复
                                 if (MergeFilePaths.Keys.ToList().Contains(eachMergeId))
                                 {
@@ -197,11 +197,11 @@ namespace Weight
                                 }
                                 else
                                 {
-                                    MergeFilePaths.Add(item.Element.ToString(), SelectedMergeFilePath);
+                                    MergeFilePaths.Add(item.Element, SelectedMergeFilePath);
                                 }
                             }
                             //获取选择文件中不重复文件
-                            MergeFileName.AddRange((SelectedFilesPaths.Except(MergeID).ToList()));
+                            LoadFilePaths.AddRange(SelectedFilesPaths.Except(GroupedFilePaths));
                         }
                         string metlMerge = FrmMain.resManager.GetString("importFile");
                         string metlMerge1 = FrmMain.resManager.GetString("importFile1");
@@ -210,13 +210,13 @@ namespace Weight
                         if (MessageBox.Show(metlMerge + AllFilesNumber + "/" + fileName.Count() + "\r\n" + metlMerge1 + ReopenFileNames.Count + "\r\n" + metlMerge2 + reImportFilesNumber, metlMergeTitle, MessageBoxButtons.OK) == DialogResult.OK)
                         {
                             CSVFileHelper csv = new CSVFileHelper();
-                            for (int i = 0; i < MergeFileName.Count; i++)
+                            for (int i = 0; i < LoadFilePaths.Count; i++)
                             {
-                                string eachFileName = Path.GetFileName(MergeFileName[i]).ToLower();
+                                string eachFileName = Path.GetFileName(LoadFilePaths[i]).ToLower();
                                 DataTable dt = new DataTable(eachFileName);
                                 if (IsSafeFile(eachFileName))
                                 {
-                                    csv.OpenCSV(MergeFileName[i], dt);
+                                    csv.OpenCSV(LoadFilePaths[i], dt);
                                     // The CSV is expected to have at least seven columns in this
                                     // fixed order. Fewer columns throw an
                                     // IndexOutOfRangeException, which the catch below reports.
@@ -255,12 +255,12 @@ namespace Weight
                                 // The Merge folder is placed beside the folder that holds the
                                 // first selected file. DirectoryInfo on the file path makes Parent
                                 // that file's folder.
-                                DirectoryInfo dir = new DirectoryInfo(fileName[0].ToString());
-                                foreach (string s2 in MergeFilePaths.Keys.ToList())
+                                DirectoryInfo dir = new DirectoryInfo(fileName[0]);
+                                foreach (string mergeId in MergeFilePaths.Keys.ToList())
                                 {
                                     DataTable mergeDt = new DataTable();
                                     //根据类型和解析方式判断合并方式
-                                    foreach (string fileFullName in MergeFilePaths[s2].ToList())
+                                    foreach (string fileFullName in MergeFilePaths[mergeId].ToList())
                                     {
                                         string eachReOpenFileName = Path.GetFileName(fileFullName);
                                         DataTable reOpenDt = new DataTable(eachReOpenFileName);
@@ -301,9 +301,8 @@ namespace Weight
                                     {
                                         DataTable table = new DataTable();
                                         // The new auto-increment "NO." column renumbers the merged
-                                        // rows from 1 in DateTime order. The sort happens at line
-                                        // 534, before table.Merge at line 535, so the numbering
-                                        // follows time order.
+                                        // rows from 1 in DateTime order. The sort happens before
+                                        // table.Merge, so the numbering follows time order.
                                         DataColumn dataColumn = table.Columns.Add("NO.", Type.GetType("System.Int32"));
                                         dataColumn.AutoIncrement = true;
                                         dataColumn.AutoIncrementSeed = 1;
@@ -316,13 +315,13 @@ namespace Weight
                                         // DateTime text, which is read by fixed character
                                         // positions. With "2020-01-02 03:04:05" the name becomes
                                         // "2020-01-02-03-04-05_ID_merge.csv". The ID therefore
-                                        // lands at positions 20 to 27, the same slice that line
-                                        // 566 and the delete code read back.
+                                        // lands at positions 20 to 27, the same slice that the grid
+                                        // row below and the delete code read back.
                                         string mergeFileName = endTime.Substring(0, 10) + "-"
                                             + endTime.Substring(11, 2) + "-"
                                             + endTime.Substring(14, 2) + "-"
                                             + endTime.Substring(17, 2) + "_"
-                                            + s2 + "_merge.csv";
+                                            + mergeId + "_merge.csv";
                                         AllFileNames.Add(mergeFileName);
                                         table.TableName = mergeFileName;
                                         string mergeFilePath = string.Format("{0}\\Merge\\{1}", dir.Parent.FullName, mergeFileName);
@@ -341,10 +340,9 @@ namespace Weight
                                         for (int jj = 0; jj < dgvUcIDFileInfo.RowCount; jj++)
                                         {
                                             // Any listed file whose name contains the ID is
-                                            // removed, and then the merged entry is added at line
-                                            // 565. After the merge, an ID has a single row in the
-                                            // grid.
-                                            if (dgvUcIDFileInfo.Rows[jj].Cells[1].Value.ToString().ToLower().Contains(s2))
+                                            // removed, and then the merged entry is added below.
+                                            // After the merge, an ID has a single row in the grid.
+                                            if (dgvUcIDFileInfo.Rows[jj].Cells[1].Value.ToString().ToLower().Contains(mergeId))
                                             {
                                                 // The row's table is found by its name, the row's
                                                 // file name: the grid is sorted by ID while the
