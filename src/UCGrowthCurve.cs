@@ -248,8 +248,8 @@ namespace Weight
                     cmbUcGCList.SelectedItem = strData;
                     string nameRename = strData + ".csv";
                     string changeNewPath = String.Format("{0}\\FileStorage\\WeightCurve\\{1}", dbPath, nameRename);
-                    FileInfo BreederChangeName = new FileInfo(changeMaePath);
-                    BreederChangeName.MoveTo(changeNewPath);
+                    FileInfo curveFile = new FileInfo(changeMaePath);
+                    curveFile.MoveTo(changeNewPath);
                     Name = strData;
                 }
                 else
@@ -518,10 +518,9 @@ namespace Weight
         {
             gbUcGCListInfo.Text = name;
 
-            DataTable newTb = new DataTable();
             // The table is copied so that removing the Notice row for display leaves the stored
             // table, and what Save and Copy use, unchanged.
-            newTb = DS_WeightCurve.Tables[name].Copy();
+            DataTable newTb = DS_WeightCurve.Tables[name].Copy();
             if (newTb.Rows.Count > 0)
             {
                 // Only a last row whose first cell contains "Notice" is treated as the note.
