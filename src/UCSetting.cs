@@ -331,8 +331,8 @@ namespace Weight
                     lbfrmSettingBreed.Items.Remove(Value);
                     lbfrmSettingBreed.SelectedIndex = 0;
                     var fileName = $"{Info.Parent.FullName}\\FileStorage\\Breed.txt";
-                    var saveBread = ListBreed.ToArray();
-                    File.WriteAllLines(fileName, saveBread);
+                    var saveBreed = ListBreed.ToArray();
+                    File.WriteAllLines(fileName, saveBreed);
                 }
                 else
                 {
@@ -354,7 +354,7 @@ namespace Weight
             // Times are saved as 24-hour "HH:mm:ss", e.g. 18:30:00. The Load handler assigns the
             // same string back to the picker's Text.
             var startTime = dTPickerUCSettingStartTime.Value.ToString("HH:mm:ss");
-            var enableTime = dTPickerUCSettingEndTime.Value.ToString("HH:mm:ss");
+            var endTime = dTPickerUCSettingEndTime.Value.ToString("HH:mm:ss");
             var myaHelper = new AppconfigHelper();
             // The restart confirmation here reuses the same resource strings as the language
             // change prompt.
@@ -391,9 +391,9 @@ namespace Weight
                     myaHelper.AddItem("StartTime", startTime);
 
                 if (myaHelper.ExistItem("EndTime"))
-                    myaHelper.ModifyItem("EndTime", enableTime);
+                    myaHelper.ModifyItem("EndTime", endTime);
                 else
-                    myaHelper.AddItem("EndTime", enableTime);
+                    myaHelper.AddItem("EndTime", endTime);
 
                 Application.Restart();
             }
@@ -403,19 +403,19 @@ namespace Weight
         {
             // Either picker changing re-checks the pair, so the order rule holds no matter which
             // end is edited.
-            TimeCompara(dTPickerUCSettingStartTime.Text, dTPickerUCSettingEndTime.Text);
+            TimeCompare(dTPickerUCSettingStartTime.Text, dTPickerUCSettingEndTime.Text);
         }
 
         private void DTPickerUCSettingEndTime_ValueChanged(object sender, EventArgs e)
         {
-            TimeCompara(dTPickerUCSettingStartTime.Text, dTPickerUCSettingEndTime.Text);
+            TimeCompare(dTPickerUCSettingStartTime.Text, dTPickerUCSettingEndTime.Text);
         }
 
         /// <summary>
         /// Enables saving only when the start time is not after the end time. The check is skipped
         /// while either text is empty.
         /// </summary>
-        private void TimeCompara(string sTime, string eTime)
+        private void TimeCompare(string sTime, string eTime)
         {
             if (sTime.Length > 0 && eTime.Length > 0)
             {
