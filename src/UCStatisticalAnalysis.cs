@@ -64,7 +64,7 @@ namespace Weight
                     foreach (FileInfo name in folder.GetFiles("*.csv"))
                     {
                         // 创建新的表
-                        System.Data.DataTable table = new System.Data.DataTable(name.Name.Substring(0, name.Name.Count() - 4));
+                        DataTable table = new DataTable(name.Name.Substring(0, name.Name.Count() - 4));
                         cmbUcSACurve.Items.Add(name.Name.Substring(0, name.Name.Count() - 4));
 
                         // 将文件名拼接为路径，打开文件
@@ -150,22 +150,19 @@ namespace Weight
 
                 OpenFileDialogInit();
 
-                DataTable table1 = new DataTable();
-
-
                 // After the dialog, all imported tables are merged into one sorted view and every
                 // device is checked.
                 if (WeightDataSet.Tables.Count > 0)
                 {
                     // 获得合并后的 DataTable
-                    table1 = WeightDataSet.Tables[0].Clone();
+                    DataTable mergedTable = WeightDataSet.Tables[0].Clone();
 
                     // 合并 DataTable
-                    foreach (DataTable tables in WeightDataSet.Tables)
+                    foreach (DataTable table in WeightDataSet.Tables)
                     {
-                        table1.Merge(tables);
+                        mergedTable.Merge(table);
                     }
-                    dgvUcSA.DataSource = table1;
+                    dgvUcSA.DataSource = mergedTable;
                     dgvUcSA.Sort(dgvUcSA.Columns[0], ListSortDirection.Ascending);
 
                     btnUcSACompare.Enabled = true;
@@ -320,9 +317,7 @@ namespace Weight
                 {
                     #region 读取多个日期的数据到一个图表上
 
-                    int i = strPathName.Length;
-
-                    for (int j = 0; j < i; j++)
+                    for (int j = 0; j < strPathName.Length; j++)
                     {
                         // fileNames starts empty on each call and each path is added once, so this
                         // only catches the same path chosen twice in one dialog; pressing OK on
@@ -364,26 +359,26 @@ namespace Weight
                         string column0 = table.Columns[0].ColumnName;
                         string column1 = table.Columns[1].ColumnName;
                         string column5 = table.Columns[5].ColumnName;
-                        bool flag0 = column0.Contains("DeviceNumber") && column1.Contains("Date") && column5.Contains("DataVolume");
-                        bool flag1 = column0.Contains("EquipmentID") && column1.Contains("Date") && column5.Contains("Number");
+                        bool isDeviceNumberLayout = column0.Contains("DeviceNumber") && column1.Contains("Date") && column5.Contains("DataVolume");
+                        bool isEquipmentIdLayout = column0.Contains("EquipmentID") && column1.Contains("Date") && column5.Contains("Number");
 
                         #region Table添加DataSet
 
                         // 默认 csv 文件为试验人员从设备导出，BW/D为第三列，Volume为第六列
-                        if (flag0 || flag1)
+                        if (isDeviceNumberLayout || isEquipmentIdLayout)
                         {
                             // The last three rows of a recognised export are dropped
                             // unconditionally, so a file with fewer than three data rows throws
                             // here and the catch below reports it.
-                            int temp = table.Rows.Count;
-                            table.Rows.Remove(table.Rows[temp - 1]);
-                            table.Rows.Remove(table.Rows[temp - 2]);
-                            table.Rows.Remove(table.Rows[temp - 3]);
+                            int rowsCount = table.Rows.Count;
+                            table.Rows.Remove(table.Rows[rowsCount - 1]);
+                            table.Rows.Remove(table.Rows[rowsCount - 2]);
+                            table.Rows.Remove(table.Rows[rowsCount - 3]);
 
                             // The "EquipmentID" layout is renamed to the "DeviceNumber" column
                             // names so that both layouts bind to the same DataPropertyName values
                             // of the grid columns and merge into one table.
-                            if (flag1)
+                            if (isEquipmentIdLayout)
                             {
                                 table.Columns[0].ColumnName = "DeviceNumber";
                                 table.Columns[2].ColumnName = "BW/g";
@@ -571,18 +566,18 @@ namespace Weight
                 GeometrySize = 6
             });
 
-            string weightPanelNames = string.Format("btn{0}", dt.TableName);
-            Button button1 = new Button
+            string curvePanelName = string.Format("btn{0}", dt.TableName);
+            Button buttonCurve = new Button
             {
                 Text = dt.TableName,
                 Location = new Point(80 * (setList[weight].Tables.Count), 0),
-                Name = weightPanelNames,
+                Name = curvePanelName,
                 FlatStyle = FlatStyle.Flat,
                 ForeColor = Color.DodgerBlue,
                 Font = new Font("微软雅黑", 9),
             };
 
-            button1.Click += (sender, e) =>
+            buttonCurve.Click += (sender, e) =>
             {
                 var btn = (Button)sender;
                 foreach (var item in LineSeries)
@@ -591,11 +586,11 @@ namespace Weight
                     {
                         if (item.IsVisible)
                         {
-                            button1.ForeColor = Color.Gray;
+                            buttonCurve.ForeColor = Color.Gray;
                         }
                         else
                         {
-                            button1.ForeColor = Color.DodgerBlue;
+                            buttonCurve.ForeColor = Color.DodgerBlue;
                         }
                         item.IsVisible = !item.IsVisible;
                         csChart.Update();
@@ -604,7 +599,7 @@ namespace Weight
 
 
             };
-            control.TabPages[0].Controls.Add(button1);
+            control.TabPages[0].Controls.Add(buttonCurve);
 
             #endregion
 
