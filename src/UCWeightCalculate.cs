@@ -369,8 +369,7 @@ namespace Weight
             {
                 // Cells 1 and 2 are device number and date (after the No column), matching the key
                 // format used when the histograms were stored.
-                string Key = dgvUcWC.Rows[e.RowIndex].Cells[1].Value.ToString() + dgvUcWC.Rows[e.RowIndex].Cells[2].Value.ToString();
-                this.Key = Key;
+                Key = dgvUcWC.Rows[e.RowIndex].Cells[1].Value.ToString() + dgvUcWC.Rows[e.RowIndex].Cells[2].Value.ToString();
                 // Column 8 is the button column.
                 if (e.ColumnIndex == 8)
                 {
@@ -393,8 +392,7 @@ namespace Weight
         {
             if ((dgvUcWC.Columns[e.ColumnIndex].Name == "ColBtnShowWeight") && (e.RowIndex >= 0) && (dgvUcWC.Rows.Count > 0))
             {
-                string Key = dgvUcWC.Rows[e.RowIndex].Cells[1].Value.ToString() + dgvUcWC.Rows[e.RowIndex].Cells[2].Value.ToString();
-                this.Key = Key;
+                Key = dgvUcWC.Rows[e.RowIndex].Cells[1].Value.ToString() + dgvUcWC.Rows[e.RowIndex].Cells[2].Value.ToString();
                 if (e.ColumnIndex == 8)
                 {
                     List<int> histogramValue = HistogramValues[Key];
@@ -551,13 +549,12 @@ namespace Weight
         private void WeightCalculateAndMakeGraphDataSet(CheckedListBox.CheckedItemCollection checkedItems)
         {
             WeightDataSet.Tables.Clear();
-            ImportDll.SOutResult sOutResult = new ImportDll.SOutResult();
-            sOutResult = default;
+            ImportDll.SOutResult sOutResult = default;
             DateTime startTime = dTPickerUcWCStart.Value;
             // Whole days between the picked dates, whatever time of day the pickers hold.
             TimeSpan Time = dTPickerUcWCEnd.Value.Date - startTime.Date;
             DataTable newPoultryInfoTable = publicValue.PoultryInfoTable.Clone();
-            string isError = null;
+            string ErrorDataIDs = null;
             //判断是否存在未添加家禽信息的情况
             if (publicValue.PoultryInfoTable.Rows.Count == 0)
             {
@@ -567,7 +564,7 @@ namespace Weight
             {
                 toolStripUcWCStatusLabel.Text = "";
                 DataSet tempDataSet = publicValue.OriginDataSet.Copy();
-                string ErrorID2 = null;
+                string ErrorIDs = null;
                 if (checkedItems.Count == 0)
                 {
                     toolStripUcWCStatusLabel.Text = FrmMain.resManager.GetString("wPoultryStatusLabel");
@@ -584,7 +581,7 @@ namespace Weight
                         }
                         else
                         {
-                            ErrorID2 = ErrorID2 + s + "|";
+                            ErrorIDs = ErrorIDs + s + "|";
                         }
                         foreach (DataTable tb in tempDataSet.Tables)
                         {
@@ -607,7 +604,7 @@ namespace Weight
                     }
                     // Nothing is calculated unless every checked device has a poultry info row;
                     // the missing IDs are listed together, separated by "|".
-                    if (ErrorID2 == null)
+                    if (ErrorIDs == null)
                     {
                         int i = 0;
                         #region "DataGridView daily data"
@@ -668,10 +665,8 @@ namespace Weight
                                 {
                                     if (k < 5000)
                                     {
-                                        int nWeight = Convert.ToInt32(dataRows[k][2]);
-                                        nBW[k] = nWeight;
-                                        int nTimeDate = Convert.ToInt32(dataRows[k][3]);
-                                        nTime[k] = nTimeDate;
+                                        nBW[k] = Convert.ToInt32(dataRows[k][2]);
+                                        nTime[k] = Convert.ToInt32(dataRows[k][3]);
                                     }
                                 }
                                 if (iCalculate == "VS2012")
@@ -694,7 +689,7 @@ namespace Weight
                                     // Age counts whole days from the stored birthday to this day's
                                     // start; with AgeStartWith "1", a bird hatched on the 1st is
                                     // age 1 on the 1st instead of 0.
-                                    TimeSpan oldTime = startTime.AddDays(j) - newPoultryTime;
+                                    TimeSpan age = startTime.AddDays(j) - newPoultryTime;
                                     if (j == 0)
                                     {
                                         // Seeding gainMean with the first day's weight makes the
@@ -720,13 +715,13 @@ namespace Weight
                                     switch (AgeStartWith)
                                     {
                                         case "0":
-                                            dataRow["Age/d"] = oldTime.Days;
+                                            dataRow["Age/d"] = age.Days;
                                             break;
                                         case "1":
-                                            dataRow["Age/d"] = oldTime.Days + 1;
+                                            dataRow["Age/d"] = age.Days + 1;
                                             break;
                                         default:     //0
-                                            dataRow["Age/d"] = oldTime.Days;
+                                            dataRow["Age/d"] = age.Days;
                                             break;
                                     }
                                     WeightTable.Rows.Add(dataRow);
@@ -760,7 +755,7 @@ namespace Weight
                             }
                             else
                             {
-                                isError = isError + s + "|";
+                                ErrorDataIDs = ErrorDataIDs + s + "|";
                             }
                             i += 1;
                             toolStripUcWCPrg.PerformStep();
@@ -769,13 +764,13 @@ namespace Weight
                     }
                     else
                     {
-                        MessageBox.Show(ErrorID2 + "\r\n"+ FrmMain.resManager.GetString("wcNotAddPoultryInfo"), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        MessageBox.Show(ErrorIDs + "\r\n"+ FrmMain.resManager.GetString("wcNotAddPoultryInfo"), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
                 }
             }
-            if (isError != null)
+            if (ErrorDataIDs != null)
             {
-                toolStripUcWCStatusLabel.Text = isError + FrmMain.resManager.GetString("wcErrorDataIDs");
+                toolStripUcWCStatusLabel.Text = ErrorDataIDs + FrmMain.resManager.GetString("wcErrorDataIDs");
             }
         }
         #endregion
@@ -863,15 +858,15 @@ namespace Weight
                     GeometrySize = 6,
                 });
 
-                Button btn1 = new Button() {
+                Button buttonSeries = new Button() {
                     Text = name,
                     Location = new Point(80 * i, 5),
                     Name = string.Format(@"btn{0}", name),
                     FlatStyle = FlatStyle.Flat,
-                    ForeColor = System.Drawing.Color.DodgerBlue,
+                    ForeColor = Color.DodgerBlue,
                     Font = new Font("微软雅黑", 9f),
                 };
-                btn1.Click += delegate (object sender, EventArgs e)
+                buttonSeries.Click += delegate (object sender, EventArgs e)
                 {
                     Button button = (Button)sender;
                     foreach (ISeries s in LineSeries)
@@ -882,17 +877,17 @@ namespace Weight
                         {
                             if (s.IsVisible)
                             {
-                                btn1.ForeColor = Color.Gray;
+                                buttonSeries.ForeColor = Color.Gray;
                             }
                             else
                             {
-                                btn1.ForeColor = System.Drawing.Color.DodgerBlue;
+                                buttonSeries.ForeColor = Color.DodgerBlue;
                             }
                             s.IsVisible = !s.IsVisible;
                         }
                     }
                 };
-                control.TabPages[tabIndex].Controls.Add(btn1);
+                control.TabPages[tabIndex].Controls.Add(buttonSeries);
                 csChart.Series = LineSeries;
                 csChart.XAxes = model.XAxes;
                 csChart.LegendPosition = LegendPosition.Bottom;
@@ -909,32 +904,32 @@ namespace Weight
         private void SaveWeightCalculateResult(CheckedListBox.CheckedItemCollection checkedItems, DataSet weightSet)
         {
             toolStripUcWCStatusLabel.Text = "";
-            bool isError = false;
-            List<string> equipmentID = new List<string>();
-            List<string> equipmentID2 = new List<string>();
+            bool isSaved = false;
+            List<string> checkedIDs = new List<string>();
+            List<string> resultIDs = new List<string>();
             CSVFileHelper csv = new CSVFileHelper();
             // Breed, gender and birthday rows are appended to a copy so the shown results stay
             // unchanged.
             DataSet newWeightDataSet = WeightDataSet.Copy();
             foreach (DataTable dataTable in weightSet.Tables)
             {
-                equipmentID2.Add(dataTable.TableName);
+                resultIDs.Add(dataTable.TableName);
             }
             foreach (string s in checkedItems)
             {
-                equipmentID.Add(s);
+                checkedIDs.Add(s);
             }
-            List<string> interactionIDs = equipmentID2.Intersect(equipmentID).ToList<string>();
-            List<string> differenceIDs = equipmentID.Except(interactionIDs).ToList<string>();
+            List<string> intersectionIDs = resultIDs.Intersect(checkedIDs).ToList();
+            List<string> differenceIDs = checkedIDs.Except(intersectionIDs).ToList();
             //剔除无数据体重ID
             if (differenceIDs.Count > 0)
             {
-                string differenceIDs1 = null;
-                foreach (string differenceIDs_ in differenceIDs)
+                string differenceIDsText = null;
+                foreach (string differenceID in differenceIDs)
                 {
-                    differenceIDs1 = differenceIDs1 + differenceIDs_ + "|";
+                    differenceIDsText = differenceIDsText + differenceID + "|";
                 }
-                toolStripUcWCStatusLabel.Text = differenceIDs1 + FrmMain.resManager.GetString("wcSaveStatusLabel");
+                toolStripUcWCStatusLabel.Text = differenceIDsText + FrmMain.resManager.GetString("wcSaveStatusLabel");
             }
             FolderBrowserDialog fb = new FolderBrowserDialog();
             fb.Description = FrmMain.resManager.GetString("wcFolderDescription");
@@ -942,7 +937,7 @@ namespace Weight
             if (fb.ShowDialog() == DialogResult.OK)
             {
                 string name = fb.SelectedPath;       //选择的文件夹的名字
-                foreach (string s in interactionIDs)
+                foreach (string s in intersectionIDs)
                 {
                     string strWhere = string.Format("EquipmentID = '" + s + "'");
                     DataRow[] drs = publicValue.PoultryInfoTable.Select(strWhere);
@@ -972,10 +967,10 @@ namespace Weight
                     DataRow BirthdayRow = newWeightDataSet.Tables[s].NewRow();
                     BirthdayRow["DeviceNumber"] = "Birthday:" + drs[0][3].ToString();
                     newWeightDataSet.Tables[s].Rows.Add(BirthdayRow);
-                    isError = csv.SaveCSV(newWeightDataSet.Tables[s], FilePath);
+                    isSaved = csv.SaveCSV(newWeightDataSet.Tables[s], FilePath);
                 }
                 // The message reflects only the last file's save result.
-                if (isError == true)
+                if (isSaved == true)
                 {
                     MessageBox.Show(FrmMain.resManager.GetString("wcPoultrySave"));
                 }
@@ -984,23 +979,23 @@ namespace Weight
         #endregion
         #region "Set Histogram Chart"
         /// <summary>
-        /// Draws the weight histogram with buckets of intervel grams; values must be non-empty,
+        /// Draws the weight histogram with buckets of interval grams; values must be non-empty,
         /// since Max and Min throw on an empty list.
         /// </summary>
-        private void SetHistogramChart(System.Windows.Forms.DataVisualization.Charting.Chart chart,List<int>values,int intervel)
+        private void SetHistogramChart(System.Windows.Forms.DataVisualization.Charting.Chart chart,List<int>values,int interval)
         {
             int dataMax = values.Max();
             int dataMin = values.Min();
-            int mod1 = dataMin % 100;
-            int mod2 = dataMax % 100;
+            int minMod = dataMin % 100;
+            int maxMod = dataMax % 100;
             // Example: max 1204 has remainder 4, so the axis ends at 1250; max 1230 stays 1230.
-            int max = (mod2 > 9) ? dataMax : dataMax - mod2 + 50;
+            int max = (maxMod > 9) ? dataMax : dataMax - maxMod + 50;
             // Example: min 905 drops to 900; min 930 stays 930.
-            int min = (mod1 > 9) ? dataMin : dataMin - mod1;
+            int min = (minMod > 9) ? dataMin : dataMin - minMod;
             //数据分组数
-            int groupNum = (max - min) / intervel;
+            int groupNum = (max - min) / interval;
             chart.Series.Clear();
-            var series1 = new System.Windows.Forms.DataVisualization.Charting.Series
+            var series = new System.Windows.Forms.DataVisualization.Charting.Series
             {
                 Name = "Test",
                 Color = Color.FromArgb(255, 65, 140, 240),       //柱子颜色
@@ -1015,42 +1010,42 @@ namespace Weight
 
             //设置X轴 Y轴 属性
             System.Windows.Forms.DataVisualization.Charting.ChartArea ca = chart.ChartAreas[0];
-            ca.AxisX.Minimum = min - intervel;
+            ca.AxisX.Minimum = min - interval;
             ca.AxisX.Maximum = max;
             ca.AxisX.Title = "Weight/g";
             ca.AxisX.TitleFont = new Font("微软雅黑", 12f, FontStyle.Regular);
             ca.AxisX.TitleAlignment = StringAlignment.Center;
             ca.AxisX.LabelAutoFitMaxFontSize = 12;
-            ca.AxisX.MajorGrid.Interval = intervel;
+            ca.AxisX.MajorGrid.Interval = interval;
             ca.AxisY.Title = "Amount/n";
             ca.AxisY.LabelAutoFitMaxFontSize = 12;
             ca.AxisY.TitleFont= new Font("微软雅黑", 12f, FontStyle.Regular);
             //使x轴坐标所有值正常显示
             ca.AlignmentStyle = System.Windows.Forms.DataVisualization.Charting.AreaAlignmentStyles.Position;
             //设置分组柱子为标签显示
-            series1.IsValueShownAsLabel = true;
+            series.IsValueShownAsLabel = true;
             List<int> numAllGroup = new List<int>();
             for (int i = 0; i < groupNum + 1; i++)//将数组分区存储显示区间
             {
-                List<int> Values = new List<int>();
+                List<int> Values;
                 if (i <= groupNum)
                 {
                     // Buckets count from dataMin while bar positions use min, so the two can be
                     // offset by up to 9 g; values in the last partial range above the final bucket
                     // are not counted.
-                    Values = (from  int d in values where (dataMin + i * intervel) <= d&& d < (dataMin + (i + 1) * intervel) select d).ToList();
+                    Values = (from  int d in values where (dataMin + i * interval) <= d&& d < (dataMin + (i + 1) * interval) select d).ToList();
                     numAllGroup.Add(Values.Count);
                 }
                 else
                 {
-                    Values = (from int d in values where (dataMin + i * intervel) <= d && (d <= dataMax)select d).ToList();
+                    Values = (from int d in values where (dataMin + i * interval) <= d && (d <= dataMax)select d).ToList();
                     numAllGroup.Add(Values.Count);
                 }
-                series1.Points.AddXY(min + i * intervel, Values.Count);
+                series.Points.AddXY(min + i * interval, Values.Count);
             }
             // Example: tallest bar 23 gives an axis maximum of 30.
             ca.AxisY.Maximum = numAllGroup.Max() - numAllGroup.Max()%5 + 10;
-            chart.Series.Add(series1);
+            chart.Series.Add(series);
 
         }
         #endregion
